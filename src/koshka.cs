@@ -1,0 +1,28 @@
+using UnityEngine = global::UnityEngine;
+
+public class koshka : 
+    UnityEngine.MonoBehaviour
+{
+    public float jumpPower;
+    public bool grounded = true;
+    void Update()
+    {
+        
+        if(UnityEngine.Input.GetKeyDown("space")||UnityEngine.Input.GetMouseButtonDown(0)&&grounded){
+            // Force follows transform.up, so a rotated body jumps along its own up.
+            GetComponent<UnityEngine.Rigidbody2D>().AddForce(transform.up*jumpPower);
+            // Cleared here so a held click cannot jump again midair.
+            grounded = false;
+        }
+        
+    }
+
+    void SetGrounded(UnityEngine.Collider other)
+    {
+        grounded = true;
+    }
+    void ClearGrounded(UnityEngine.Collider other)
+    {
+        grounded = false;
+    }
+}
