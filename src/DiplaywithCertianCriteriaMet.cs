@@ -1,4 +1,3 @@
-using UnityEngine = global::UnityEngine;
 
 /// <summary>
 /// Shows the sprite by raising its sorting order once the stored count under threshold_key reaches

@@ -1,4 +1,3 @@
-using UnityEngine = global::UnityEngine;
 
 public class RecourceDetection : 
     UnityEngine.MonoBehaviour

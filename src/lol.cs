@@ -1,4 +1,3 @@
-using UnityEngine = global::UnityEngine;
 using UnityEngine.UI;
 
 public class lol : 
