@@ -1,6 +1,7 @@
 // A stand-in for the Unity engine: only what the game's scripts call, with no rendering and no physics beyond AddForce.
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -10,10 +11,7 @@ namespace UnityEngine
         public string name;
         public bool destroyed;
 
-        public static void Destroy(Object obj)
-        {
-            obj.destroyed = true;
-        }
+        public static void Destroy(Object obj) => obj.destroyed = true;
     }
 
     public class GameObject : Object
@@ -21,10 +19,7 @@ namespace UnityEngine
         private readonly List<Component> components = new List<Component>();
         public Transform transform = new Transform();
 
-        public GameObject(string name)
-        {
-            this.name = name;
-        }
+        public GameObject(string name) => this.name = name;
 
         public T AddComponent<T>() where T : Component, new()
         {
@@ -34,17 +29,7 @@ namespace UnityEngine
             return component;
         }
 
-        public T GetComponent<T>()
-        {
-            foreach (Component component in components)
-            {
-                if (component is T found)
-                {
-                    return found;
-                }
-            }
-            return default(T);
-        }
+        public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
         public void SendMessage(string methodName, object value = null)
         {
@@ -63,15 +48,9 @@ namespace UnityEngine
     {
         public GameObject gameObject;
 
-        public Transform transform
-        {
-            get { return gameObject.transform; }
-        }
+        public Transform transform => gameObject.transform;
 
-        public T GetComponent<T>()
-        {
-            return gameObject.GetComponent<T>();
-        }
+        public T GetComponent<T>() => gameObject.GetComponent<T>();
     }
 
     public class MonoBehaviour : Component
@@ -106,10 +85,7 @@ namespace UnityEngine
         public float mass = 1f;
         public Vector2 velocity;
 
-        public void AddForce(Vector2 force)
-        {
-            velocity = velocity + force * (0.02f / mass);
-        }
+        public void AddForce(Vector2 force) => velocity = velocity + force * (0.02f / mass);
     }
 
     public struct Vector2
@@ -123,15 +99,9 @@ namespace UnityEngine
             this.y = y;
         }
 
-        public static Vector2 operator +(Vector2 a, Vector2 b)
-        {
-            return new Vector2(a.x + b.x, a.y + b.y);
-        }
+        public static Vector2 operator +(Vector2 a, Vector2 b) => new Vector2(a.x + b.x, a.y + b.y);
 
-        public static Vector2 operator *(Vector2 a, float d)
-        {
-            return new Vector2(a.x * d, a.y * d);
-        }
+        public static Vector2 operator *(Vector2 a, float d) => new Vector2(a.x * d, a.y * d);
     }
 
     public static class Input
@@ -140,20 +110,11 @@ namespace UnityEngine
         public static readonly HashSet<string> keysDown = new HashSet<string>();
         public static readonly HashSet<int> buttonsDown = new HashSet<int>();
 
-        public static float GetAxis(string axisName)
-        {
-            return axes.GetValueOrDefault(axisName);
-        }
+        public static float GetAxis(string axisName) => axes.GetValueOrDefault(axisName);
 
-        public static bool GetKeyDown(string name)
-        {
-            return keysDown.Contains(name);
-        }
+        public static bool GetKeyDown(string name) => keysDown.Contains(name);
 
-        public static bool GetMouseButtonDown(int button)
-        {
-            return buttonsDown.Contains(button);
-        }
+        public static bool GetMouseButtonDown(int button) => buttonsDown.Contains(button);
     }
 
     public static class Time
@@ -163,42 +124,29 @@ namespace UnityEngine
 
     public static class Mathf
     {
-        public static float Ceil(float f)
-        {
-            return (float)System.Math.Ceiling(f);
-        }
+        public static float Ceil(float f) => (float)System.Math.Ceiling(f);
     }
 
     public static class Debug
     {
-        public static void Log(object message)
-        {
-            System.Console.WriteLine(message);
-        }
+        public static void Log(object message) => System.Console.WriteLine(message);
     }
 
     public static class PlayerPrefs
     {
         private const string path = "PlayerPrefs.txt";
 
-        public static int GetInt(string key, int defaultValue)
-        {
-            foreach (string line in File.Exists(path) ? File.ReadAllLines(path) : new string[0])
-            {
-                if (line.StartsWith(key + "="))
-                {
-                    return int.Parse(line.Substring(key.Length + 1));
-                }
-            }
-            return defaultValue;
-        }
+        private static Dictionary<string, int> Load() => File.Exists(path)
+            ? File.ReadAllLines(path).Select(line => line.Split('=')).ToDictionary(pair => pair[0], pair => int.Parse(pair[1]))
+            : new Dictionary<string, int>();
+
+        public static int GetInt(string key, int defaultValue) => Load().GetValueOrDefault(key, defaultValue);
 
         public static void SetInt(string key, int value)
         {
-            List<string> lines = new List<string>(File.Exists(path) ? File.ReadAllLines(path) : new string[0]);
-            lines.RemoveAll(line => line.StartsWith(key + "="));
-            lines.Add(key + "=" + value);
-            File.WriteAllLines(path, lines);
+            Dictionary<string, int> prefs = Load();
+            prefs[key] = value;
+            File.WriteAllLines(path, prefs.Select(pair => pair.Key + "=" + pair.Value));
         }
     }
 }
@@ -209,10 +157,7 @@ namespace UnityEngine.SceneManagement
     {
         public static string loadedScene;
 
-        public static void LoadScene(string sceneName)
-        {
-            loadedScene = sceneName;
-        }
+        public static void LoadScene(string sceneName) => loadedScene = sceneName;
     }
 }
 
