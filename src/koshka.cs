@@ -7,20 +7,20 @@ public class koshka :
     void Update()
     {
         
-        if(UnityEngine.Input.GetKeyDown("space")||UnityEngine.Input.GetMouseButtonDown(0)&&grounded){
+        if((UnityEngine.Input.GetKeyDown("space")||UnityEngine.Input.GetMouseButtonDown(0))&&grounded){
             // Force follows transform.up, so a rotated body jumps along its own up.
             GetComponent<UnityEngine.Rigidbody2D>().AddForce(transform.up*jumpPower);
-            // Cleared here so a held click cannot jump again midair.
+            // Cleared here so neither space nor a click can jump again midair.
             grounded = false;
         }
         
     }
 
-    void SetGrounded(UnityEngine.Collider other)
+    void OnTriggerEnter(UnityEngine.Collider other)
     {
         grounded = true;
     }
-    void ClearGrounded(UnityEngine.Collider other)
+    void OnTriggerExit(UnityEngine.Collider other)
     {
         grounded = false;
     }
