@@ -73,13 +73,13 @@ public static class Program
                     break;
                 case "hit":
                     player.SendMessage("OnCollisionEnter2D", new UnityEngine.Collision2D { gameObject = target });
-                    target.SendMessage("OnCollisionEnter", new UnityEngine.Collision());
+                    target.SendMessage("OnCollisionEnter2D", new UnityEngine.Collision2D { gameObject = player });
                     break;
                 case "land":
-                    player.SendMessage("OnTriggerEnter", new UnityEngine.Collider());
+                    player.SendMessage("OnTriggerEnter2D", new UnityEngine.Collider2D());
                     break;
                 case "leave":
-                    player.SendMessage("OnTriggerExit", new UnityEngine.Collider());
+                    player.SendMessage("OnTriggerExit2D", new UnityEngine.Collider2D());
                     break;
                 case "wait":
                     UnityEngine.Time.deltaTime = float.Parse(arg);

@@ -16,11 +16,11 @@ public class koshka :
         
     }
 
-    void OnTriggerEnter(UnityEngine.Collider other)
+    void OnTriggerEnter2D(UnityEngine.Collider2D other)
     {
         grounded = true;
     }
-    void OnTriggerExit(UnityEngine.Collider other)
+    void OnTriggerExit2D(UnityEngine.Collider2D other)
     {
         grounded = false;
     }

@@ -16,7 +16,7 @@ public class metal :
         
     }
 
-    void OnCollisionEnter(UnityEngine.Collision col)
+    void OnCollisionEnter2D(UnityEngine.Collision2D col)
     {
         UnityEngine.Debug.Log("Hit");
         // prevCol latches to 1 so each piece adds to wood only once, however often it is hit.

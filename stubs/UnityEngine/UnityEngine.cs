@@ -67,11 +67,7 @@ namespace UnityEngine
         public int sortingOrder;
     }
 
-    public class Collider : Component
-    {
-    }
-
-    public class Collision
+    public class Collider2D : Component
     {
     }
 
