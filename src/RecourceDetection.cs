@@ -15,10 +15,10 @@ public class RecourceDetection :
         
     }
 
-    void OnCollisionEnter2D(@UnityEngine.Collision2D col){
+    void OnCollisionEnter2D(UnityEngine.Collision2D col){
         // Matched by exact object name, so renamed or cloned pieces are ignored.
         if (col.gameObject.name == "Metal") {
-            UnityEngine.Object.Destroy(@col.gameObject);
+            UnityEngine.Object.Destroy(col.gameObject);
             int temp = UnityEngine.PlayerPrefs.GetInt("wood", 0);
             UnityEngine.PlayerPrefs.SetInt("wood", temp + 1);
             UnityEngine.Debug.Log(UnityEngine.PlayerPrefs.GetInt("wood", 0));
@@ -26,7 +26,7 @@ public class RecourceDetection :
             rb2d.mass += 0.1f;
         }
         if (col.gameObject.name == "Back to Home") {
-            UnityEngine.Object.Destroy(@col.gameObject);
+            UnityEngine.Object.Destroy(col.gameObject);
             UnityEngine.SceneManagement.SceneManager.LoadScene("Map View");
         }
 

@@ -8,7 +8,7 @@ public class lol :
 
     void Awake()
     {
-        m_text = GetComponent<@UnityEngine.UI.Text>();
+        m_text = GetComponent<UnityEngine.UI.Text>();
     }
 
     // Update is called once per frame
